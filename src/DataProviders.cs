@@ -60,7 +60,7 @@ namespace Sage.Windows.Forms.CRE.GeneralLedger
 
 
         //Unlike the program data provider for both base and full accounts, we have to take a connection in here
-      //in begin to provide a custom column header for the prefix based on the number of prefixes the user has
+      //in order to provide a custom column header for the prefix based on the number of prefixes the user has
       //set up
         public static ListDataProvider FullPrefixDataProvider(IConnectionInfo connection)
         {
